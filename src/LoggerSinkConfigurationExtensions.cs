@@ -2,7 +2,6 @@ using System;
 using Plugin.Extension.LogEventSinks;
 using Serilog;
 using Serilog.Configuration;
-using Serilog.Core;
 using Serilog.Events;
 
 namespace Plugin.Extension {
@@ -15,7 +14,7 @@ namespace Plugin.Extension {
             IFormatProvider? formatProvider = null) {
             // Minimum level Verbose and no level switch, so any filtering comes from the logger's
             // own minimum level.
-            return loggerConfiguration.Sink(new IikoSink(formatProvider), LogEventLevel.Verbose, null as LoggingLevelSwitch);
+            return loggerConfiguration.Sink(new IikoSink(formatProvider), LogEventLevel.Verbose, null);
         }
     }
 }
